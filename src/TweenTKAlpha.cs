@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Tween the object'swpscript alpha.
+/// Tween the alpha of the object's tk2d sprite or text mesh.
 /// </summary>
 
 [AddComponentMenu("NGUI/Tween/Alpha")]
