@@ -93,7 +93,6 @@ public class SwipeController  {
                     // The direction uses the raw screen positions, not the projected points.
                     Vector3 swipe = currentSwipe.swipeEnd - currentSwipe.swipeStart;
                     
-                    Swipe.SwipeDirection swipeDirectTemp = Swipe.SwipeDirection.None;
                     float comparing = 0f;
                     // Vertical wins ties, because horizontal overrides only when strictly longer.
                     // For example, (30, -30) gives Down.
@@ -104,9 +103,9 @@ public class SwipeController  {
                                 
                         // If positive, it's an up swipe.
                         if (comparing > 0) {
-                            swipeDirectTemp = Swipe.SwipeDirection.Up;
+                            swipeDirection = Swipe.SwipeDirection.Up;
                         } else {
-                            swipeDirectTemp = Swipe.SwipeDirection.Down;
+                            swipeDirection = Swipe.SwipeDirection.Down;
                         }
                     }
                             
@@ -118,15 +117,13 @@ public class SwipeController  {
                                 
                         // Determine if it is to the right OR the left.
                         if (comparing > 0) {
-                            swipeDirectTemp = Swipe.SwipeDirection.Right;
+                            swipeDirection = Swipe.SwipeDirection.Right;
                         } else {
-                            swipeDirectTemp = Swipe.SwipeDirection.Left;
+                            swipeDirection = Swipe.SwipeDirection.Left;
                         }
                     }
                     
                     // Calculation is complete, we have our direction!
-                    swipeDirection = swipeDirectTemp;
-                    
                     if (swipeDirection != Swipe.SwipeDirection.None) {
                         // Clearing ends the gesture, so one drag yields a single swipe.
                         currentSwipe = null;
